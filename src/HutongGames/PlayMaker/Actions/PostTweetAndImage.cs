@@ -52,6 +52,7 @@ namespace HutongGames.PlayMaker.Actions
 			byte[] imageBytes = File.ReadAllBytes ( imageFilePath );
 
 			TwitterAndroid.postStatusUpdate(message.Value, imageBytes);
+			Fsm.Event(onSuccess);
 			
 			Finish();
 		}
